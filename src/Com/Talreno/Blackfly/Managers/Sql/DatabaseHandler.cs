@@ -204,13 +204,13 @@ namespace Com.Talreno.Blackfly.Managers.Sql
 
 			static IntPtr id_valueOf_Ljava_lang_String_;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.talreno.blackfly.managers.sql']/class[@name='DatabaseHandler']/class[@name='QueryType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lcom/talreno/blackfly/managers/sql/DatabaseHandler$QueryType;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
-				// The signature returns java.lang.Enum, so callers must cast the result to
+				// The binding returns Java.Lang.Enum, so callers must cast the result to
 				// QueryType themselves.
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/talreno/blackfly/managers/sql/DatabaseHandler$QueryType;");
 				// The managed string is copied into a new Java local reference, which the finally
 				// block below must release.
 				IntPtr native_name = JNIEnv.NewString (name);

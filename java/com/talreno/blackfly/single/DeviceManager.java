@@ -1,0 +1,5 @@
+package com.talreno.blackfly.single;
+
+/** Made by IManager; nothing of its own is bound. */
+public class DeviceManager {
+}
