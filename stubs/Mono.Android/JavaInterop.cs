@@ -57,6 +57,9 @@ namespace Android.Runtime {
 		{
 			if (type == typeof (string))
 				return JNIEnv.GetString (localRef, JniHandleOwnership.TransferLocalRef);
+			if (type.IsGenericType && type.GetGenericTypeDefinition () == typeof (IList<>))
+				return typeof (JavaList<>).MakeGenericType (type.GetGenericArguments ()).GetMethod ("FromJniHandle")
+					.Invoke (null, new object [] { localRef, JniHandleOwnership.TransferLocalRef });
 			return GetObject (localRef, JniHandleOwnership.TransferLocalRef, type);
 		}
 
