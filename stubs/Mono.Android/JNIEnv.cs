@@ -145,7 +145,6 @@ namespace Android.Runtime {
 		internal static IntPtr GetSuperclass (IntPtr jclass) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn [10]) (Handle, jclass);
 
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>) Fn [32]) (Handle, obj, clazz) != 0;
-		internal static bool IsSameObject (IntPtr a, IntPtr b) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>) Fn [24]) (Handle, a, b) != 0;
 
 		public static string GetClassNameFromInstance (IntPtr jobject)
 		{
@@ -256,15 +255,11 @@ namespace Android.Runtime {
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallNonvirtualBooleanMethod (jobject, jclass, jmethod, p); }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, int>) Fn [81]) (Handle, jobject, jclass, jmethod, parms));
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallNonvirtualIntMethod (jobject, jclass, jmethod, p); }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, long>) Fn [84]) (Handle, jobject, jclass, jmethod, parms));
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallNonvirtualLongMethod (jobject, jclass, jmethod, p); }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, void>) Fn [93]) (Handle, jobject, jclass, jmethod, parms); CheckException (); }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) CallNonvirtualVoidMethod (jobject, jclass, jmethod, p); }
 
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn [116]) (Handle, jclass, jmethod, parms));
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallStaticObjectMethod (jclass, jmethod, p); }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, byte>) Fn [119]) (Handle, jclass, jmethod, parms)) != 0;
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallStaticBooleanMethod (jclass, jmethod, p); }
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, long>) Fn [134]) (Handle, jclass, jmethod, parms));
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return CallStaticLongMethod (jclass, jmethod, p); }
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, void>) Fn [143]) (Handle, jclass, jmethod, parms); CheckException (); }
@@ -275,7 +270,6 @@ namespace Android.Runtime {
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr>) Fn [95]) (Handle, jobject, jfieldID);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, void>) Fn [104]) (Handle, jobject, jfieldID, val);
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr>) Fn [145]) (Handle, jclass, jfieldID);
-		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, int>) Fn [150]) (Handle, jclass, jfieldID);
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, void>) Fn [154]) (Handle, jclass, jfieldID, val);
 
 		// Strings

@@ -106,6 +106,16 @@ namespace Java.Lang {
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
+	public class RuntimeException : Exception {
+		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+	}
+
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException {
+		public IllegalStateException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+	}
+
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
 	public abstract class Enum : Object {
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}

@@ -48,9 +48,9 @@ namespace Libjar.Tests
 			Assert.True (helper.SubscriptionsSupported ());
 			helper.EnableDebugLogging (true, "Billing");
 			helper.Dispose ();
-			Assert.Contains ("IllegalStateException", Assert.ThrowsAny<Java.Lang.Exception> (() => helper.SubscriptionsSupported ()).Message);
+			Assert.Contains ("disposed", Assert.Throws<Java.Lang.IllegalStateException> (() => helper.SubscriptionsSupported ()).Message);
 			var fresh = new IabHelper (activity, "");
-			Assert.Contains ("IllegalStateException", Assert.ThrowsAny<Java.Lang.Exception> (() => fresh.QueryInventory (false, null)).Message);
+			Assert.Contains ("not set up", Assert.Throws<Java.Lang.IllegalStateException> (() => fresh.QueryInventory (false, null)).Message);
 		}
 
 		[Fact]
