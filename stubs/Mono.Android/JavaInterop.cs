@@ -15,7 +15,12 @@ namespace Android.Runtime {
 		static Dictionary<string, Type> bound_classes;
 		static readonly ConcurrentDictionary<long, IJavaObject> peers = new ConcurrentDictionary<long, IJavaObject> ();
 		static long last_peer;
-		static IntPtr handler_class;
+		static IntPtr handler_class, id_peerOf, id_create;
+
+		static JavaInterop ()
+		{
+			AppDomain.CurrentDomain.AssemblyLoad += (s, e) => bound_classes = null;
+		}
 
 		static RegisterAttribute RegisterOf (Type type) => type.GetCustomAttribute<RegisterAttribute> (false);
 
@@ -36,7 +41,6 @@ namespace Android.Runtime {
 						map [reg.Name] = type;
 					}
 				}
-				AppDomain.CurrentDomain.AssemblyLoad += (s, e) => bound_classes = null;
 				return bound_classes = map;
 			}
 		}
@@ -111,14 +115,15 @@ namespace Android.Runtime {
 			IntPtr klass = JNIEnv.FindClass ("mono/android/PeerInvocationHandler", ref handler_class);
 			JNIEnv.RegisterNative (klass, "invoke", "(JLjava/lang/String;Ljava/lang/String;[Ljava/lang/Object;)Ljava/lang/Object;",
 					(IntPtr) (delegate* unmanaged<IntPtr, IntPtr, long, IntPtr, IntPtr, IntPtr, IntPtr>) &Invoke);
+			id_peerOf = JNIEnv.GetStaticMethodID (klass, "peerOf", "(Ljava/lang/Object;)J");
+			id_create = JNIEnv.GetStaticMethodID (klass, "create", "([Ljava/lang/Class;J)Ljava/lang/Object;");
 		}
 
 		static long PeerOf (IntPtr handle)
 		{
 			JValue* args = stackalloc JValue [1];
 			args [0] = new JValue (handle);
-			IntPtr id = JNIEnv.GetStaticMethodID (handler_class, "peerOf", "(Ljava/lang/Object;)J");
-			return JNIEnv.CallStaticLongMethod (handler_class, id, args);
+			return JNIEnv.CallStaticLongMethod (handler_class, id_peerOf, args);
 		}
 
 		internal static IntPtr CreatePeerProxy (IJavaObject peer)
@@ -137,8 +142,7 @@ namespace Android.Runtime {
 			JValue* args = stackalloc JValue [2];
 			args [0] = new JValue (array);
 			args [1] = new JValue (id);
-			IntPtr create = JNIEnv.GetStaticMethodID (handler_class, "create", "([Ljava/lang/Class;J)Ljava/lang/Object;");
-			IntPtr proxy = JNIEnv.CallStaticObjectMethod (handler_class, create, args);
+			IntPtr proxy = JNIEnv.CallStaticObjectMethod (handler_class, id_create, args);
 			JNIEnv.DeleteLocalRef (array);
 			return proxy;
 		}
