@@ -1,7 +1,8 @@
 /*
  * Stand-in for io.liteglue's Android-only native driver (libsqlc-ndk-native-driver.so): the native
  * methods of io.liteglue.SQLiteNDKNativeDriver over the machine's libsqlite3. Handles are the
- * sqlite3 and sqlite3_stmt pointers; text crosses as UTF-16.
+ * sqlite3 and sqlite3_stmt pointers; text crosses as UTF-16. A failed open or prepare answers the
+ * negated SQLite code, which the jar negates back.
  */
 #include <jni.h>
 #include <sqlite3.h>
@@ -60,7 +61,7 @@ DRIVER(jobject, sqlc_1db_1open)(JNIEnv *env, jclass cls, jstring path, jint flag
 {
     int result;
     sqlite3 *db = open_db(env, path, flags, &result);
-    return response(env, result, db);
+    return response(env, -result, db);
 }
 
 DRIVER(jint, sqlc_1db_1close)(JNIEnv *env, jclass cls, jlong db) { return sqlite3_close(DB(db)); }
@@ -84,7 +85,7 @@ DRIVER(jobject, sqlc_1db_1prepare_1st)(JNIEnv *env, jclass cls, jlong db, jstrin
     sqlite3_stmt *st = NULL;
     int result = sqlite3_prepare16_v2(DB(db), chars, (*env)->GetStringLength(env, sql) * 2, &st, NULL);
     (*env)->ReleaseStringChars(env, sql, chars);
-    return response(env, result, st);
+    return response(env, -result, st);
 }
 
 DRIVER(jint, sqlc_1st_1bind_1double)(JNIEnv *env, jclass cls, jlong st, jint i, jdouble v) { return sqlite3_bind_double(ST(st), i, v); }
