@@ -156,12 +156,13 @@ namespace Android.Runtime {
 			}
 		}
 
+		static IntPtr class_class, id_getName;
+
 		internal static string GetClassName (IntPtr klass)
 		{
-			IntPtr classClass = GetObjectClass (klass);
-			IntPtr getName = GetMethodID (classClass, "getName", "()Ljava/lang/String;");
-			DeleteLocalRef (classClass);
-			return GetString (CallObjectMethod (klass, getName), JniHandleOwnership.TransferLocalRef);
+			if (id_getName == IntPtr.Zero)
+				id_getName = GetMethodID (FindClass ("java/lang/Class", ref class_class), "getName", "()Ljava/lang/String;");
+			return GetString (CallObjectMethod (klass, id_getName), JniHandleOwnership.TransferLocalRef);
 		}
 
 		// References
@@ -190,14 +191,7 @@ namespace Android.Runtime {
 		/// FinishCreateInstance runs its constructor.</summary>
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] parms) { fixed (JValue* p = parms) return StartCreateInstance (type, jniCtorSignature, p); }
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* parms)
-		{
-			IntPtr klass = FindClassLocal (JavaInterop.GetJniName (type, true));
-			try {
-				return AllocObject (klass);
-			} finally {
-				DeleteLocalRef (klass);
-			}
-		}
+			=> StartCreateInstance (JavaInterop.GetJniName (type, true), jniCtorSignature, parms);
 
 		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] parms) { fixed (JValue* p = parms) return StartCreateInstance (jniClassName, jniCtorSignature, p); }
 		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* parms)
@@ -348,10 +342,8 @@ namespace Android.Runtime {
 					return bytes;
 				}
 				var result = Array.CreateInstance (element_type, length);
-				for (int i = 0; i < length; i++) {
-					IntPtr item = ((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr>) Fn [173]) (Handle, array_ptr, i);
-					result.SetValue (JavaInterop.FromJava (item, element_type), i);
-				}
+				for (int i = 0; i < length; i++)
+					result.SetValue (JavaInterop.FromJava (GetObjectArrayElement (array_ptr, i), element_type), i);
 				return result;
 			} finally {
 				Release (array_ptr, transfer);

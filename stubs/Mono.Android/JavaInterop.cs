@@ -15,7 +15,7 @@ namespace Android.Runtime {
 		static Dictionary<string, Type> bound_classes;
 		static readonly ConcurrentDictionary<long, IJavaObject> peers = new ConcurrentDictionary<long, IJavaObject> ();
 		static long last_peer;
-		static IntPtr handler_class, id_peerOf, id_create;
+		static IntPtr handler_class, id_peerOf, id_create, id_toString;
 
 		static JavaInterop ()
 		{
@@ -72,10 +72,9 @@ namespace Android.Runtime {
 
 		internal static string JavaToString (IntPtr handle)
 		{
-			IntPtr klass = JNIEnv.FindClassLocal ("java/lang/Object");
-			IntPtr toString = JNIEnv.GetMethodID (klass, "toString", "()Ljava/lang/String;");
-			JNIEnv.DeleteLocalRef (klass);
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, toString), JniHandleOwnership.TransferLocalRef);
+			if (id_toString == IntPtr.Zero)
+				id_toString = JNIEnv.GetMethodID (Java.Lang.Object.class_ref, "toString", "()Ljava/lang/String;");
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, id_toString), JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>Wraps a handle in the binding of its Java class or nearest bound superclass that
