@@ -19,7 +19,7 @@ namespace Libjar.Tests
 			browser.ShowDialog ();
 			browser.CatchOnce (new JSONObject ("{\"a\":1}"), true);
 			browser.Close ();
-			string shown = Host.Screen.Substring (before.Length);
+			string shown = Host.Since (before);
 			Assert.Matches (@"(?s)Dialog shown with WebView#\d+\n.*load https://example.org/direct\n.*script f\(\)\n.*script .*createElement\('style'\).*p\{color:red\}.*\nDialog dismissed\nDialog shown.*\nDialog dismissed\nWebView#\d+ destroyed", shown);
 		}
 
@@ -39,7 +39,7 @@ namespace Libjar.Tests
 			manager.Action ("browser", "fly", "b6", "[]");
 			manager.Action ("browser", "close", "b7", "[]");
 			manager.Action ("browser", "show", "b8", "[]");
-			string shown = Host.Screen.Substring (before.Length);
+			string shown = Host.Since (before);
 
 			Assert.Contains ("callback(\"b1\",true,{\"type\":\"loadstart\",\"url\":\"https:\\/\\/example.org\\/\"})", shown);
 			Assert.Contains ("callback(\"b1\",true,{\"type\":\"loadstop\",\"url\":\"https:\\/\\/example.org\\/\"})", shown);

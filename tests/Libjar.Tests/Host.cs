@@ -34,6 +34,9 @@ namespace Libjar.Tests
 		/// <summary>Everything the stand-in screen showed so far, one line per effect.</summary>
 		public static string Screen => CallStatic ("android/view/View", "screenRecord", "()Ljava/lang/String;");
 
+		/// <summary>What the screen showed after the given earlier record.</summary>
+		public static string Since (string before) => Screen.Substring (before.Length);
+
 		/// <summary>Calls a static Java method that takes and may return strings.</summary>
 		public static string CallStatic (string className, string method, string signature, params string[] args)
 		{

@@ -15,9 +15,6 @@ namespace Libjar.Tests
 			return manager;
 		}
 
-		/// <summary>What the screen showed after the given earlier record.</summary>
-		static string Since (string before) => Host.Screen.Substring (before.Length);
-
 		[Fact]
 		public void OnCreateUnpacksTheWebContentAndLoadsIt ()
 		{
@@ -64,7 +61,7 @@ namespace Libjar.Tests
 			manager.OnResume ();
 			manager.Reload ();
 			manager.OnDestroy ();
-			Assert.Matches (@"(?s)WebView#\d+ paused\nWebView#\d+ resumed\nWebView#\d+ load file://.*WebView#\d+ destroyed", Since (before));
+			Assert.Matches (@"(?s)WebView#\d+ paused\nWebView#\d+ resumed\nWebView#\d+ load file://.*WebView#\d+ destroyed", Host.Since (before));
 		}
 
 		[Fact]
@@ -80,7 +77,7 @@ namespace Libjar.Tests
 			bridge.Execute ("app", "4", "hideLoading", "[]");
 			manager.Action ("app", "exit", "5", "[]");
 
-			string shown = Since (before);
+			string shown = Host.Since (before);
 			Assert.Matches (@"(?s)ProgressBar#\d+ shown\n.*script callback\(""1"",true,""showLoading""\)", shown);
 			Assert.Contains (@"script callback(""2"",false,", shown);
 			Assert.Contains (@"script callback(""3"",false,""Unknown plugin: nothing"")", shown);
@@ -100,7 +97,7 @@ namespace Libjar.Tests
 			wrap.ShowLoading ();
 			wrap.HideLoading ();
 			wrap.Dissmiss ();
-			Assert.Matches (@"(?s)load https://example.org/a\n.*load https://example.org/b\n.*script go\(\)\n.* shown\n.* hidden\n.*destroyed", Since (before));
+			Assert.Matches (@"(?s)load https://example.org/a\n.*load https://example.org/b\n.*script go\(\)\n.* shown\n.* hidden\n.*destroyed", Host.Since (before));
 
 			string sign = IWrapManager.IframeSign;
 			IWrapManager.IframeSign = "frame-x";

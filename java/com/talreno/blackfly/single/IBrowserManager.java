@@ -75,12 +75,7 @@ public class IBrowserManager {
 
     /** Sends obj to the page through the callback that opened the browser. */
     public void catchOnce(JSONObject obj, boolean ok) {
-        if (opener == null) return;
-        if (ok) {
-            opener.success(obj);
-        } else {
-            opener.error(obj);
-        }
+        if (opener != null) opener.send(ok, obj);
     }
 
     private void event(String type, String key, String value) {

@@ -20,7 +20,8 @@ public class IJSManager {
         send(false, data);
     }
 
-    private void send(boolean ok, Object data) {
+    /** Runs the page's callback with the result: ok for a success, else an error. */
+    public void send(boolean ok, Object data) {
         String js = data instanceof String ? JSONObject.quote((String) data) : String.valueOf(data);
         IWrapManager wrap = manager.wrapAdapter;
         wrap.runJs(wrap.callback + "(" + JSONObject.quote(id) + "," + ok + "," + js + ")");

@@ -86,12 +86,7 @@ public class ISQLManager {
     }
 
     private void send(IJSManager cbc, boolean ok, Object data) {
-        if (!callbacks) return;
-        if (ok) {
-            cbc.success(data);
-        } else {
-            cbc.error(data);
-        }
+        if (callbacks) cbc.send(ok, data);
     }
 
     public void onDestroy() {
