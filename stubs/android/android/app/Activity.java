@@ -10,8 +10,6 @@ public class Activity extends Context {
     public static final int RESULT_CANCELED = 0;
     public static final int RESULT_OK = -1;
 
-    private boolean finishing;
-
     public void setContentView(View view) {
         View.screen(getClass().getSimpleName() + " content " + view);
     }
@@ -27,11 +25,6 @@ public class Activity extends Context {
     }
 
     public void finish() {
-        finishing = true;
         View.screen(getClass().getSimpleName() + " finished");
-    }
-
-    public boolean isFinishing() {
-        return finishing;
     }
 }

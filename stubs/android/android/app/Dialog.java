@@ -25,8 +25,4 @@ public class Dialog {
         showing = false;
         View.screen("Dialog dismissed");
     }
-
-    public boolean isShowing() {
-        return showing;
-    }
 }

@@ -1,11 +1,8 @@
-// Stand-in for Android's android.content.Intent: a bag of extras.
+// Stand-in for Android's android.content.Intent: an action and a package. Nothing here puts extras,
+// so every extra reads as missing.
 package android.content;
 
-import java.util.HashMap;
-import java.util.Map;
-
 public class Intent {
-    private final Map<String, Object> extras = new HashMap<>();
     private String action;
     private String packageName;
 
@@ -29,23 +26,11 @@ public class Intent {
         return packageName;
     }
 
-    public Intent putExtra(String name, int value) {
-        extras.put(name, value);
-        return this;
-    }
-
-    public Intent putExtra(String name, String value) {
-        extras.put(name, value);
-        return this;
-    }
-
     public int getIntExtra(String name, int defaultValue) {
-        Object value = extras.get(name);
-        return value instanceof Integer ? (Integer) value : defaultValue;
+        return defaultValue;
     }
 
     public String getStringExtra(String name) {
-        Object value = extras.get(name);
-        return value instanceof String ? (String) value : null;
+        return null;
     }
 }

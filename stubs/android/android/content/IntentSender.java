@@ -13,8 +13,5 @@ public class IntentSender {
     }
 
     public static class SendIntentException extends Exception {
-        public SendIntentException(String message) {
-            super(message);
-        }
     }
 }

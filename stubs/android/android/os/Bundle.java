@@ -20,10 +20,6 @@ public final class Bundle {
         values.put(key, value);
     }
 
-    public void putString(String key, String value) {
-        values.put(key, value);
-    }
-
     public String getString(String key) {
         return (String) values.get(key);
     }

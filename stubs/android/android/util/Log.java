@@ -6,10 +6,6 @@ public final class Log {
         return println("D", tag, msg);
     }
 
-    public static int w(String tag, String msg) {
-        return println("W", tag, msg);
-    }
-
     public static int e(String tag, String msg) {
         return println("E", tag, msg);
     }

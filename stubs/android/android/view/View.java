@@ -14,18 +14,12 @@ public class View {
     private static int lastId;
 
     private final String name = getClass().getSimpleName() + "#" + (++lastId);
-    private int visibility = VISIBLE;
 
     public View(Context context) {
     }
 
     public void setVisibility(int visibility) {
-        this.visibility = visibility;
         screen(this + (visibility == VISIBLE ? " shown" : " hidden"));
-    }
-
-    public int getVisibility() {
-        return visibility;
     }
 
     @Override

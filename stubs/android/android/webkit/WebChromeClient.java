@@ -5,7 +5,6 @@ import android.view.View;
 
 public class WebChromeClient {
     public interface CustomViewCallback {
-        void onCustomViewHidden();
     }
 
     public void onShowCustomView(View view, CustomViewCallback callback) {

@@ -44,10 +44,6 @@ public class WebView extends android.view.View {
         if (url != null) loadUrl(url);
     }
 
-    public String getUrl() {
-        return url;
-    }
-
     public void evaluateJavascript(String script, ValueCallback<String> resultCallback) {
         screen(this + " script " + script);
     }

@@ -22,8 +22,4 @@ public class FrameLayout extends View {
         children.clear();
         screen(this + " emptied");
     }
-
-    public int getChildCount() {
-        return children.size();
-    }
 }
