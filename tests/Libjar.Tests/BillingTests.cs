@@ -117,6 +117,7 @@ namespace Libjar.Tests
 
 			var manager = new IManager (activity);
 			Assert.False (manager.OnActivityResult (1001, 0, new Intent ()));
+			Assert.False (manager.OnActivityResult (0, -1, new Intent ()));
 		}
 
 		[Fact]

@@ -61,6 +61,8 @@ namespace Libjar.Tests
 			manager.Action ("file", "readEntries", "f3", "[\"nowhere\"]");
 			manager.Action ("file", "shred", "f4", "[\"notes\"]");
 			manager.Action ("file", "getFilesList", "f5", "[\"notes\"]");
+			manager.Action ("file", "createFolder", "f7", "[\"notes/a.txt\"]");
+			manager.Action ("file", "createOrOpen", "f8", "[\"notes\"]");
 			manager.FileAdapter.DisableCallback ();
 			manager.Action ("file", "deleteFile", "f6", "[\"notes/a.txt\"]");
 
@@ -70,6 +72,8 @@ namespace Libjar.Tests
 			Assert.Contains ("callback(\"f3\",false,", screen);
 			Assert.Contains ("callback(\"f4\",false,\"Unknown action: shred\")", screen);
 			Assert.Contains ("callback(\"f5\",true,[\"a.txt\"])", screen);
+			Assert.Contains ("callback(\"f7\",true,false)", screen);
+			Assert.Contains ("callback(\"f8\",true,false)", screen);
 			Assert.DoesNotContain ("\"f6\"", screen);
 			Assert.False (File.Exists (Path.Combine (root, "notes", "a.txt")));
 		}

@@ -58,6 +58,7 @@ namespace Libjar.Tests
 				{""sql"":""INSERT INTO pet (name, age) VALUES (?, ?)"",""params"":[""Tom"",null]},
 				{""sql"":""UPDATE pet SET age = age + 1 WHERE age IS NOT NULL"",""params"":[]},
 				{""sql"":""SELECT name, age FROM pet ORDER BY id"",""params"":[]},
+				{""sql"":""REPLACE INTO pet (id, name, age) VALUES (?, ?, ?)"",""params"":[2,""Tom"",1]},
 				{""sql"":""INSERT INTO pet (name) VALUES (?)"",""params"":[""Rex""]},
 				{""sql"":""SELEKT oops"",""params"":[]}]}]");
 			manager.Action ("sql", "nonsense", "s4", "[]");
@@ -71,6 +72,7 @@ namespace Libjar.Tests
 				"{\"type\":\"success\",\"result\":{\"rows\":[],\"rowsAffected\":1,\"insertId\":2}}," +
 				"{\"type\":\"success\",\"result\":{\"rows\":[],\"rowsAffected\":1}}," +
 				"{\"type\":\"success\",\"result\":{\"rows\":[{\"name\":\"Rex\",\"age\":4},{\"name\":\"Tom\",\"age\":null}],\"rowsAffected\":0}}," +
+				"{\"type\":\"success\",\"result\":{\"rows\":[],\"rowsAffected\":1}}," +
 				"{\"type\":\"error\",\"result\":{\"code\":6,\"message\":", screen);
 			Assert.Contains ("{\"type\":\"error\",\"result\":{\"code\":5,\"message\":\"sqlite3_prepare_v2 failure: near \\\"SELEKT\\\": syntax error\"}}]", screen);
 			Assert.Contains ("callback(\"s4\",false,\"Unknown action: nonsense\")", screen);

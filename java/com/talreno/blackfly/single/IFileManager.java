@@ -172,9 +172,9 @@ public class IFileManager {
     private Object run(String action, JSONArray args) throws JSONException {
         switch (action) {
             case "systemPath": return systemPath(args.getString(0));
-            case "createFolder": createFolder(args.getString(0)); return true;
-            case "createOrOpen": createOrOpen(args.getString(0)); return fileExists(args.getString(0));
-            case "circularCreate": circularCreate(args.getString(0)); return fileExists(args.getString(0));
+            case "createFolder": createFolder(args.getString(0)); return isDir(args.getString(0));
+            case "createOrOpen": createOrOpen(args.getString(0)); return isFile(args.getString(0));
+            case "circularCreate": circularCreate(args.getString(0)); return isFile(args.getString(0));
             case "deleteFile": return deleteFile(args.getString(0));
             case "removeFolder": return removeFolder(args.getString(0));
             case "fileExists": return fileExists(args.getString(0));

@@ -56,8 +56,7 @@ public class DatabaseHandler {
                 for (int c = 0; c < statement.getColumnCount(); c++) row.put(statement.getColumnName(c), column(statement, c));
                 rows.put(row);
             }
-            int changes = type == QueryType.insert || type == QueryType.update || type == QueryType.delete
-                    ? connection.getTotalChanges() - changesBefore : 0;
+            int changes = connection.getTotalChanges() - changesBefore;
             JSONObject result = new JSONObject().put("rows", rows).put("rowsAffected", changes);
             if (type == QueryType.insert && changes > 0) result.put("insertId", connection.getLastInsertRowid());
             return new JSONObject().put("type", "success").put("result", result);

@@ -73,7 +73,8 @@ public class IabHelper {
     private Context context;
     private IInAppBillingService service;
     private ServiceConnection serviceConnection;
-    private int requestCode;
+    /** The request code that the purchase flow in progress waits on; -1, which no activity result carries, until one starts. */
+    private int requestCode = -1;
     private String purchasingItemType;
     private OnIabPurchaseFinishedListener purchaseListener;
     private final String signatureBase64;
