@@ -70,7 +70,7 @@ namespace Com.Talreno.Blackfly.Single {
 		{
 			// A handle already set means a Java-side instance created this object through the
 			// activation constructor, so no second Java instance may be created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "(Lcom/talreno/blackfly/MainActivity;Lcom/talreno/blackfly/single/IManager;)V";
@@ -82,7 +82,7 @@ namespace Com.Talreno.Blackfly.Single {
 				SetHandle (
 						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), __id, new JValue (_activity), new JValue (_IManager)),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, new JValue (_activity), new JValue (_IManager));
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, __id, new JValue (_activity), new JValue (_IManager));
 				return;
 			}
 
@@ -92,7 +92,7 @@ namespace Com.Talreno.Blackfly.Single {
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_talreno_blackfly_MainActivity_Lcom_talreno_blackfly_single_IManager_, new JValue (_activity), new JValue (_IManager)),
 					JniHandleOwnership.TransferLocalRef);
 
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lcom_talreno_blackfly_MainActivity_Lcom_talreno_blackfly_single_IManager_, new JValue (_activity), new JValue (_IManager));
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_talreno_blackfly_MainActivity_Lcom_talreno_blackfly_single_IManager_, new JValue (_activity), new JValue (_IManager));
 		}
 
 		/// <summary>
@@ -128,9 +128,9 @@ namespace Com.Talreno.Blackfly.Single {
 			// subclass the call goes non-virtually to this class's Java method, otherwise an
 			// override routed back through the registered handler would call itself without end.
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_dissmiss);
+				JNIEnv.CallVoidMethod (Handle, id_dissmiss);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "dissmiss", "()V"));
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "dissmiss", "()V"));
 		}
 
 		static IntPtr id_doStuff;
@@ -172,9 +172,9 @@ namespace Com.Talreno.Blackfly.Single {
 			if (id_hideLoading == IntPtr.Zero)
 				id_hideLoading = JNIEnv.GetMethodID (class_ref, "hideLoading", "()V");
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_hideLoading);
+				JNIEnv.CallVoidMethod (Handle, id_hideLoading);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "hideLoading", "()V"));
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "hideLoading", "()V"));
 		}
 
 		static Delegate cb_initWV_Ljava_lang_String_;
@@ -212,9 +212,9 @@ namespace Com.Talreno.Blackfly.Single {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_url);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_initWV_Ljava_lang_String_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_initWV_Ljava_lang_String_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initWV", "(Ljava/lang/String;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initWV", "(Ljava/lang/String;)V"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_url);
 			}
@@ -249,9 +249,9 @@ namespace Com.Talreno.Blackfly.Single {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_url);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_loadUrl_Ljava_lang_String_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_loadUrl_Ljava_lang_String_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadUrl", "(Ljava/lang/String;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadUrl", "(Ljava/lang/String;)V"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_url);
 			}
@@ -281,9 +281,9 @@ namespace Com.Talreno.Blackfly.Single {
 			if (id_onCreate == IntPtr.Zero)
 				id_onCreate = JNIEnv.GetMethodID (class_ref, "onCreate", "()V");
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCreate);
+				JNIEnv.CallVoidMethod (Handle, id_onCreate);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onCreate", "()V"));
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onCreate", "()V"));
 		}
 
 		static Delegate cb_runJs_Ljava_lang_String_;
@@ -316,9 +316,9 @@ namespace Com.Talreno.Blackfly.Single {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_source);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_runJs_Ljava_lang_String_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_runJs_Ljava_lang_String_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "runJs", "(Ljava/lang/String;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "runJs", "(Ljava/lang/String;)V"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_source);
 			}
@@ -348,9 +348,9 @@ namespace Com.Talreno.Blackfly.Single {
 			if (id_showLoading == IntPtr.Zero)
 				id_showLoading = JNIEnv.GetMethodID (class_ref, "showLoading", "()V");
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_showLoading);
+				JNIEnv.CallVoidMethod (Handle, id_showLoading);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showLoading", "()V"));
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showLoading", "()V"));
 		}
 
 		/// <summary>
@@ -382,7 +382,7 @@ namespace Com.Talreno.Blackfly.Single {
 			public unsafe JavaScriptHandler (global::Com.Talreno.Blackfly.Single.IWrapManager __self, global::Android.Content.Context context)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				if (GetType () != typeof (JavaScriptHandler)) {
@@ -393,7 +393,7 @@ namespace Com.Talreno.Blackfly.Single {
 					SetHandle (
 							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), __id, new JValue (__self), new JValue (context)),
 							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, new JValue (__self), new JValue (context));
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, __id, new JValue (__self), new JValue (context));
 					return;
 				}
 
@@ -403,7 +403,7 @@ namespace Com.Talreno.Blackfly.Single {
 						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_Landroid_content_Context_, new JValue (__self), new JValue (context)),
 						JniHandleOwnership.TransferLocalRef);
 
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_Landroid_content_Context_, new JValue (__self), new JValue (context));
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_Landroid_content_Context_, new JValue (__self), new JValue (context));
 			}
 
 			static Delegate cb_checkCallback_Ljava_lang_String_;
@@ -435,9 +435,9 @@ namespace Com.Talreno.Blackfly.Single {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_str);
 					if (GetType () == ThresholdType)
-						JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_checkCallback_Ljava_lang_String_, __args);
+						JNIEnv.CallVoidMethod  (Handle, id_checkCallback_Ljava_lang_String_, __args);
 					else
-						JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkCallback", "(Ljava/lang/String;)V"), __args);
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkCallback", "(Ljava/lang/String;)V"), __args);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_str);
 				}
@@ -489,9 +489,9 @@ namespace Com.Talreno.Blackfly.Single {
 					__args [2] = new JValue (native_actionAsString);
 					__args [3] = new JValue (native_jsonString);
 					if (GetType () == ThresholdType)
-						JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_execute_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
+						JNIEnv.CallVoidMethod  (Handle, id_execute_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
 					else
-						JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "execute", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "execute", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"), __args);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_plugin);
 					JNIEnv.DeleteLocalRef (native_cid);
@@ -518,7 +518,7 @@ namespace Com.Talreno.Blackfly.Single {
 						mFullscreenContainer_jfieldId = JNIEnv.GetFieldID (class_ref, "mFullscreenContainer", "Landroid/widget/FrameLayout;");
 					// GetObjectField returns a local reference that the wrapper takes over; a null
 					// field gives a null FrameLayout.
-					IntPtr __ret = JNIEnv.GetObjectField (((global::Java.Lang.Object) this).Handle, mFullscreenContainer_jfieldId);
+					IntPtr __ret = JNIEnv.GetObjectField (Handle, mFullscreenContainer_jfieldId);
 					return global::Java.Lang.Object.GetObject<global::Android.Widget.FrameLayout> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
@@ -528,7 +528,7 @@ namespace Com.Talreno.Blackfly.Single {
 					// storing; the field itself keeps its own reference on the Java side.
 					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 					try {
-						JNIEnv.SetField (((global::Java.Lang.Object) this).Handle, mFullscreenContainer_jfieldId, native_value);
+						JNIEnv.SetField (Handle, mFullscreenContainer_jfieldId, native_value);
 					} finally {
 						JNIEnv.DeleteLocalRef (native_value);
 					}
@@ -559,7 +559,7 @@ namespace Com.Talreno.Blackfly.Single {
 			public unsafe MyWebClient (global::Com.Talreno.Blackfly.Single.IWrapManager __self)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				if (GetType () != typeof (MyWebClient)) {
@@ -569,7 +569,7 @@ namespace Com.Talreno.Blackfly.Single {
 					SetHandle (
 							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), __id, new JValue (__self)),
 							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, new JValue (__self));
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, __id, new JValue (__self));
 					return;
 				}
 
@@ -579,7 +579,7 @@ namespace Com.Talreno.Blackfly.Single {
 						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_, new JValue (__self)),
 						JniHandleOwnership.TransferLocalRef);
 
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_, new JValue (__self));
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_talreno_blackfly_single_IWrapManager_, new JValue (__self));
 			}
 		}
 
@@ -612,7 +612,7 @@ namespace Com.Talreno.Blackfly.Single {
 			public unsafe Subber ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "()V";
@@ -623,7 +623,7 @@ namespace Com.Talreno.Blackfly.Single {
 					SetHandle (
 							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), __id),
 							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, __id);
 					return;
 				}
 
@@ -634,7 +634,7 @@ namespace Com.Talreno.Blackfly.Single {
 						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
 						JniHandleOwnership.TransferLocalRef);
 
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 			}
 
 			static Delegate cb_up;
@@ -663,9 +663,9 @@ namespace Com.Talreno.Blackfly.Single {
 				// Same dispatch rule as the outer class: exact type calls virtually, subclasses
 				// call this class's Java method directly.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_up);
+					JNIEnv.CallVoidMethod (Handle, id_up);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "up", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "up", "()V"));
 			}
 		}
 	}

@@ -1199,7 +1199,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
             {
                 // FinishCreateInstance runs the parameterless Java constructor after the base
                 // constructor has tied the handle to this object.
-                global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 // Every handler receives this object as its sender argument.
                 this.sender = sender;
             }
@@ -1338,7 +1338,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
                 global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/talreno/blackfly/managers/purchases/util/IabHelper_OnConsumeMultiFinishedListenerImplementor", "()V"),
                 JniHandleOwnership.TransferLocalRef)
             {
-                global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 this.sender = sender;
             }
 
@@ -1469,7 +1469,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
                 global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/talreno/blackfly/managers/purchases/util/IabHelper_OnIabPurchaseFinishedListenerImplementor", "()V"),
                 JniHandleOwnership.TransferLocalRef)
             {
-                global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 this.sender = sender;
             }
 
@@ -1588,7 +1588,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
                 global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/talreno/blackfly/managers/purchases/util/IabHelper_OnIabSetupFinishedListenerImplementor", "()V"),
                 JniHandleOwnership.TransferLocalRef)
             {
-                global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 this.sender = sender;
             }
 
@@ -1713,7 +1713,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
                 global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/talreno/blackfly/managers/purchases/util/IabHelper_QueryInventoryFinishedListenerImplementor", "()V"),
                 JniHandleOwnership.TransferLocalRef)
             {
-                global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 this.sender = sender;
             }
 
