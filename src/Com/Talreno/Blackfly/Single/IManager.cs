@@ -348,7 +348,7 @@ namespace Com.Talreno.Blackfly.Single
         }
 
         [Register(".ctor", "(Lcom/talreno/blackfly/MainActivity;)V", "")]
-        public unsafe IManager(MainActivity _a) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe IManager(MainActivity _activity) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero Handle means the Java side created the object first and the runtime is
             // attaching this managed peer to it. Creating a second Java instance would orphan one
@@ -357,9 +357,9 @@ namespace Com.Talreno.Blackfly.Single
                 return;
 
             // The argument block lives on this stack frame and is only valid during the creation
-            // calls below. The JValue carries _a's handle without taking a new reference.
+            // calls below. The JValue carries _activity's handle without taking a new reference.
             JValue* args = stackalloc JValue[1];
-            args[0] = new JValue(_a);
+            args[0] = new JValue(_activity);
             // A managed subclass has its own Java type whose constructor must run, so its
             // overrides get registered. Only an exact IManager uses the cached constructor id on
             // class_ref.
