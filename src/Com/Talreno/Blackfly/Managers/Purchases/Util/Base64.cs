@@ -524,7 +524,7 @@ namespace Com.Talreno.Blackfly.Managers.Purchases.Util
     }
 
     /// <summary>
-    /// Class The thrown when there is an error in decoding Base64.
+    /// Thrown when there is an error in decoding Base64.
     /// </summary>
     [global::Android.Runtime.Register("com/talreno/blackfly/managers/purchases/util/Base64DecoderException", DoNotGenerateAcw = true)]
     public partial class Base64DecoderException : global::Java.Lang.Exception
